@@ -23,10 +23,10 @@ namespace test
 				{
 					parts = parts[1].Split('x');
 					// Both numbers must be positive; otherwise full screen stays on.
-					if (parts.GetLength(0) == 2 && Convert.ToInt32(parts[0], 10) > 0 && Convert.ToInt32(parts[1], 10) > 0)
+					if (parts.GetLength(0) == 2 && Int32.TryParse(parts[0], out Int32 w) && Int32.TryParse(parts[1], out Int32 h) && w > 0 && h > 0)
 					{
-						width = Convert.ToInt32(parts[0], 10);
-						height = Convert.ToInt32(parts[1], 10);
+						width = w;
+						height = h;
 						fullScreen = false;
 					}
 				}

@@ -44,7 +44,10 @@ namespace test
 		{
 			File.WriteAllText(file, "Привет\nмир", Encoding.GetEncoding("Windows-1251"));
 			Run("sized", "--size=300x200", f => f.Width == 300 && f.Height == 200 && String.Join("|", ((TextBox)f.Controls[0]).Lines) == "Привет|мир");
-			Run("full screen", "--size=0x200", f => f.FormBorderStyle == FormBorderStyle.None && f.Bounds == Screen.PrimaryScreen.Bounds);
+			foreach (String size in new String[] { "--size=0x200", "--size=ax200" })
+			{
+				Run("full screen " + size, size, f => f.FormBorderStyle == FormBorderStyle.None && f.Bounds == Screen.PrimaryScreen.Bounds);
+			}
 			Process p = Process.Start("mono", "\"" + program.Location + "\" --license=missing.txt");
 			p.WaitForExit();
 			Count(p.ExitCode == 255, "missing file");

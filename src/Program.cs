@@ -19,11 +19,11 @@ namespace test
 			{
 				String[] parts = arg.Split('=');
 
-				if (arg.StartsWith("--size") && parts.GetLength(0) == 2)
+				if (arg.StartsWith("--size") && parts.Length == 2)
 				{
 					parts = parts[1].Split('x');
 					// Both numbers must be positive; otherwise full screen stays on.
-					if (parts.GetLength(0) == 2 && Int32.TryParse(parts[0], out Int32 w) && Int32.TryParse(parts[1], out Int32 h) && w > 0 && h > 0)
+					if (parts.Length == 2 && Int32.TryParse(parts[0], out Int32 w) && Int32.TryParse(parts[1], out Int32 h) && w > 0 && h > 0)
 					{
 						width = w;
 						height = h;
